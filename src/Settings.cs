@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 
-using GZ_Toolbox;
+using static GZ_UI.GZ_Toolbox;
 
 namespace GZ_UI
 {
