@@ -1311,11 +1311,12 @@ namespace GZ_UI
 	}
 
 	/// <summary>
-	/// OK only closes. Values were already reported through Changed as they moved, so nothing more
-	/// is sent here.
+	/// OK closes with DialogResult.OK. Values were already reported through Changed as they moved,
+	/// so nothing more is sent here.
 	/// </summary>
 	private void button_ok_Click(object sender, EventArgs e)
 	{
+		this.DialogResult = DialogResult.OK;
 		base.Close();
 	}
 
@@ -1489,6 +1490,9 @@ namespace GZ_UI
 	private void button_cancel_Click(object sender, EventArgs e)
 	{
 		this.trackBar_computeBaseGreen.Value = this.m_computeBaseGreen_INIT;
+		// Cleared first, so an opening code the tables lack is reported again after Default.
+		this.comboBox_codec.SelectedIndex = -1;
+		this.comboBox_codecQuality.SelectedIndex = -1;
 		this.setCodecComboBox(this.m_codec_INIT);
 		this.setCodecQualityComboBox(this.m_codecQuality_INIT);
 		this.trackBar_sliderAdjustBaseGreen.Value = this.m_adjustBaseGreen_INIT;
@@ -1537,8 +1541,7 @@ namespace GZ_UI
 			GZData2 result = default(GZData2);
 			result.computeBaseGreen = this.trackBar_computeBaseGreen.Value;
 			int selectedIndex = this.comboBox_codec.SelectedIndex;
-			// A selection of -1, from a code no table knows, matches no case and leaves codec at
-			// 0.
+			// A selection of -1, from an opening code no table knows, reports that opening code.
 			switch (selectedIndex)
 			{
 			case 0:
@@ -1558,6 +1561,9 @@ namespace GZ_UI
 				break;
 			case 5:
 				result.codec = 1918990112u;
+				break;
+			default:
+				result.codec = this.m_codec_INIT;
 				break;
 			}
 			selectedIndex = this.comboBox_codecQuality.SelectedIndex;
@@ -1582,6 +1588,9 @@ namespace GZ_UI
 				break;
 			case 5:
 				result.codecQuality = 0u;
+				break;
+			default:
+				result.codecQuality = this.m_codecQuality_INIT;
 				break;
 			}
 			result.adjustBaseGreen = this.trackBar_sliderAdjustBaseGreen.Value;

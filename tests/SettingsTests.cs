@@ -130,6 +130,7 @@ public class SettingsTests
         Move(settings, "trackBar_sliderSolidColor", 7);
         Find<Button>(settings, "button_ok").PerformClick();
         Assert.False(settings.Visible);
+        Assert.Equal(DialogResult.OK, settings.DialogResult);
         Assert.Equal(7, settings.MongoValues.soildColor);
     }
 
@@ -160,5 +161,21 @@ public class SettingsTests
             Assert.Equal(5, codec.SelectedIndex);
             Assert.Equal(5, quality.SelectedIndex);
         }
+    }
+
+    [Fact]
+    public void CodesTheListsLackAreKeptThroughMovesAndCancelAfterDefault()
+    {
+        GZData2 record = Record();
+        record.codec = 1919706400u;
+        record.codecQuality = 640u;
+        Settings settings = Open(record, () => { });
+        Move(settings, "trackBar_fgBrightness", 90);
+        Assert.Equal(1919706400u, settings.MongoValues.codec);
+        Assert.Equal(640u, settings.MongoValues.codecQuality);
+
+        Find<Button>(settings, "button_default").PerformClick();
+        Find<Button>(settings, "button_cancel").PerformClick();
+        Assert.Equal(record, settings.MongoValues);
     }
 }
