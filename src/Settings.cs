@@ -18,10 +18,10 @@ namespace GZ_UI
     {
 	private System.ComponentModel.IContainer components;
 	private System.Windows.Forms.TrackBar trackBar_computeBaseGreen;
-	private System.Windows.Forms.Label label_computerBaseGreen;
+	private System.Windows.Forms.Label label_computeBaseGreen;
 	private System.Windows.Forms.Button button_ok;
 	private System.Windows.Forms.ComboBox comboBox_codec;
-	private System.Windows.Forms.Label label1;
+	private System.Windows.Forms.Label label_codec;
 	private System.Windows.Forms.TrackBar trackBar_sliderAdjustBaseGreen;
 	private System.Windows.Forms.TrackBar trackBar_sliderRemoveGreenAreas;
 	private System.Windows.Forms.TrackBar trackBar_sliderRestoredDarkAreas;
@@ -110,8 +110,8 @@ namespace GZ_UI
 	private int m_bgContrast_INIT;
 	private int m_bgColorBalance_INIT;
 	private bool m_useBlueLogic_INIT;
-	private bool m_showSpill_INIT;
-	private bool m_integrateEdges_INIT;
+	private bool m_showSelectedAreas_INIT;
+	private bool m_advancedBlending_INIT;
 	private bool m_orgImage_INIT;
 	private uint m_garbageTop_INIT;
 	private uint m_garbageBottom_INIT;
@@ -141,10 +141,10 @@ namespace GZ_UI
 	{
 		System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(Settings));
 		this.trackBar_computeBaseGreen = new System.Windows.Forms.TrackBar();
-		this.label_computerBaseGreen = new System.Windows.Forms.Label();
+		this.label_computeBaseGreen = new System.Windows.Forms.Label();
 		this.button_ok = new System.Windows.Forms.Button();
 		this.comboBox_codec = new System.Windows.Forms.ComboBox();
-		this.label1 = new System.Windows.Forms.Label();
+		this.label_codec = new System.Windows.Forms.Label();
 		this.trackBar_sliderAdjustBaseGreen = new System.Windows.Forms.TrackBar();
 		this.trackBar_sliderRemoveGreenAreas = new System.Windows.Forms.TrackBar();
 		this.trackBar_sliderRestoredDarkAreas = new System.Windows.Forms.TrackBar();
@@ -250,14 +250,14 @@ namespace GZ_UI
 		this.trackBar_computeBaseGreen.Value = 10;
 		this.trackBar_computeBaseGreen.Scroll += new System.EventHandler(this.trackBar_computeBaseGreen_Scroll);
 		// 
-		// label_computerBaseGreen
+		// label_computeBaseGreen
 		// 
-		this.label_computerBaseGreen.AutoSize = true;
-		this.label_computerBaseGreen.Location = new System.Drawing.Point(-1, 13);
-		this.label_computerBaseGreen.Name = "label_computerBaseGreen";
-		this.label_computerBaseGreen.Size = new System.Drawing.Size(180, 13);
-		this.label_computerBaseGreen.TabIndex = 2;
-		this.label_computerBaseGreen.Text = "Compute base green every n frames:";
+		this.label_computeBaseGreen.AutoSize = true;
+		this.label_computeBaseGreen.Location = new System.Drawing.Point(-1, 13);
+		this.label_computeBaseGreen.Name = "label_computeBaseGreen";
+		this.label_computeBaseGreen.Size = new System.Drawing.Size(180, 13);
+		this.label_computeBaseGreen.TabIndex = 2;
+		this.label_computeBaseGreen.Text = "Compute base green every n frames:";
 		// 
 		// button_ok
 		// 
@@ -287,15 +287,15 @@ namespace GZ_UI
 		this.comboBox_codec.Visible = false;
 		this.comboBox_codec.SelectedIndexChanged += new System.EventHandler(this.comboBox_codec_SelectedIndexChanged);
 		// 
-		// label1
+		// label_codec
 		// 
-		this.label1.AutoSize = true;
-		this.label1.Location = new System.Drawing.Point(35, 16);
-		this.label1.Name = "label1";
-		this.label1.Size = new System.Drawing.Size(38, 13);
-		this.label1.TabIndex = 6;
-		this.label1.Text = "Codec";
-		this.label1.Visible = false;
+		this.label_codec.AutoSize = true;
+		this.label_codec.Location = new System.Drawing.Point(35, 16);
+		this.label_codec.Name = "label_codec";
+		this.label_codec.Size = new System.Drawing.Size(38, 13);
+		this.label_codec.TabIndex = 6;
+		this.label_codec.Text = "Codec";
+		this.label_codec.Visible = false;
 		// 
 		// trackBar_sliderAdjustBaseGreen
 		// 
@@ -481,7 +481,7 @@ namespace GZ_UI
 		this.trackBar_fgBrightness.Size = new System.Drawing.Size(253, 45);
 		this.trackBar_fgBrightness.TabIndex = 28;
 		this.trackBar_fgBrightness.TickFrequency = 10;
-		this.trackBar_fgBrightness.Scroll += new System.EventHandler(this.trackBar_fgBrighness_Scroll);
+		this.trackBar_fgBrightness.Scroll += new System.EventHandler(this.trackBar_fgBrightness_Scroll);
 		// 
 		// trackBar_fgContrast
 		// 
@@ -575,7 +575,7 @@ namespace GZ_UI
 		// 
 		// groupBox_staticValues
 		// 
-		this.groupBox_staticValues.Controls.Add(this.label1);
+		this.groupBox_staticValues.Controls.Add(this.label_codec);
 		this.groupBox_staticValues.Controls.Add(this.comboBox_codecQuality);
 		this.groupBox_staticValues.Controls.Add(this.comboBox_codec);
 		this.groupBox_staticValues.Controls.Add(this.label_codecQuality);
@@ -990,7 +990,7 @@ namespace GZ_UI
 		this.Controls.Add(this.checkBox_showSelectedAreas);
 		this.Controls.Add(this.checkBox_useBlueLogic);
 		this.Controls.Add(this.button_ok);
-		this.Controls.Add(this.label_computerBaseGreen);
+		this.Controls.Add(this.label_computeBaseGreen);
 		this.Controls.Add(this.trackBar_computeBaseGreen);
 		this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
 		this.Icon = ((System.Drawing.Icon)(componentResourceManager.GetObject("$this.Icon")));
@@ -1046,32 +1046,32 @@ namespace GZ_UI
 	{
 		add
 		{
-			EventHandler eventHandler = this.m_changed;
-			EventHandler eventHandler2;
+			EventHandler current = this.m_changed;
+			EventHandler expected;
 			// Rebuilds the combined delegate from the value last seen. If another thread replaced
 			// m_changed in between, CompareExchange returns that newer value and the loop retries,
 			// so no subscription is lost.
 			do
 			{
-				eventHandler2 = eventHandler;
-				EventHandler value2 = (EventHandler)Delegate.Combine(eventHandler2, value);
-				eventHandler = Interlocked.CompareExchange<EventHandler>(ref this.m_changed, value2, eventHandler2);
+				expected = current;
+				EventHandler updated = (EventHandler)Delegate.Combine(expected, value);
+				current = Interlocked.CompareExchange<EventHandler>(ref this.m_changed, updated, expected);
 			}
-			while (eventHandler != eventHandler2);
+			while (current != expected);
 		}
 		remove
 		{
-			EventHandler eventHandler = this.m_changed;
-			EventHandler eventHandler2;
+			EventHandler current = this.m_changed;
+			EventHandler expected;
 			// Same retry loop as add. Removing a handler that was never added leaves the delegate
 			// unchanged and ends after one pass.
 			do
 			{
-				eventHandler2 = eventHandler;
-				EventHandler value2 = (EventHandler)Delegate.Remove(eventHandler2, value);
-				eventHandler = Interlocked.CompareExchange<EventHandler>(ref this.m_changed, value2, eventHandler2);
+				expected = current;
+				EventHandler updated = (EventHandler)Delegate.Remove(expected, value);
+				current = Interlocked.CompareExchange<EventHandler>(ref this.m_changed, updated, expected);
 			}
-			while (eventHandler != eventHandler2);
+			while (current != expected);
 		}
 	}
 
@@ -1177,8 +1177,8 @@ namespace GZ_UI
 		this.m_bgContrast_INIT = mongoShared.bgContrast;
 		this.m_bgColorBalance_INIT = mongoShared.bgColorBalance;
 		this.m_useBlueLogic_INIT = mongoShared.bUseBlueLogic;
-		this.m_showSpill_INIT = mongoShared.bShowSelectedAreas;
-		this.m_integrateEdges_INIT = mongoShared.bAdvancedBlending;
+		this.m_showSelectedAreas_INIT = mongoShared.bShowSelectedAreas;
+		this.m_advancedBlending_INIT = mongoShared.bAdvancedBlending;
 		this.m_orgImage_INIT = mongoShared.bOrgImage;
 		this.m_garbageTop_INIT = mongoShared.garbageMatteTop;
 		this.m_garbageBottom_INIT = mongoShared.garbageMatteBottom;
@@ -1285,7 +1285,7 @@ namespace GZ_UI
 	/// </summary>
 	private void setDynamicControlsText()
 	{
-		this.label_computerBaseGreen.Text = "Compute base green every " + this.trackBar_computeBaseGreen.Value + " frames.";
+		this.label_computeBaseGreen.Text = "Compute base green every " + this.trackBar_computeBaseGreen.Value + " frames.";
 		this.label_adjustBaseGreen.Text = "Adjust base green " + this.trackBar_sliderAdjustBaseGreen.Value + ":";
 		this.label_removeGreenAreas.Text = "Remove green areas " + this.trackBar_sliderRemoveGreenAreas.Value + ":";
 		this.label_restoredDarkAreas.Text = "Restored dark areas " + this.trackBar_sliderRestoredDarkAreas.Value + ":";
@@ -1317,7 +1317,7 @@ namespace GZ_UI
 	private void button_ok_Click(object sender, EventArgs e)
 	{
 		this.DialogResult = DialogResult.OK;
-		base.Close();
+		this.Close();
 	}
 
 	private void notifyChangedEH()
@@ -1337,7 +1337,7 @@ namespace GZ_UI
 	/// </summary>
 	private void trackBar_computeBaseGreen_Scroll(object sender, EventArgs e)
 	{
-		this.label_computerBaseGreen.Text = "Compute base green every " + this.trackBar_computeBaseGreen.Value + " frames.";
+		this.label_computeBaseGreen.Text = "Compute base green every " + this.trackBar_computeBaseGreen.Value + " frames.";
 		this.notifyChangedEH();
 	}
 
@@ -1377,7 +1377,7 @@ namespace GZ_UI
 		this.notifyChangedEH();
 	}
 
-	private void trackBar_fgBrighness_Scroll(object sender, EventArgs e)
+	private void trackBar_fgBrightness_Scroll(object sender, EventArgs e)
 	{
 		this.label_fgBC.Text = "brightness " + this.trackBar_fgBrightness.Value + ":";
 		this.notifyChangedEH();
@@ -1443,38 +1443,38 @@ namespace GZ_UI
 	/// </summary>
 	private void button_default_Click(object sender, EventArgs e)
 	{
-		GZData2_Defaults gZData2_Defaults = new GZData2_Defaults();
-		this.trackBar_computeBaseGreen.Value = gZData2_Defaults.computeBaseGreen;
+		GZData2_Defaults defaults = new GZData2_Defaults();
+		this.trackBar_computeBaseGreen.Value = defaults.computeBaseGreen;
 		// Codec and quality use the shared helpers, so a default code not in their tables keeps
 		// the current selection.
-		this.setCodecComboBox(gZData2_Defaults.codec);
-		this.setCodecQualityComboBox(gZData2_Defaults.codecQuality);
-		this.trackBar_sliderAdjustBaseGreen.Value = gZData2_Defaults.adjustBaseGreen;
-		this.trackBar_sliderRemoveGreenAreas.Value = gZData2_Defaults.removeGreenAreas;
-		this.trackBar_sliderRestoredDarkAreas.Value = gZData2_Defaults.restoredDarkAreas;
-		this.trackBar_sliderExpandFringeAreas.Value = gZData2_Defaults.expandFringeAreas;
-		this.trackBar_sliderTransparencyAdjustment.Value = gZData2_Defaults.transparencyAdjustment;
-		this.trackBar_sliderSolidColor.Value = gZData2_Defaults.soildColor;
-		this.trackBar_fgBrightness.Value = gZData2_Defaults.fgBrightness;
-		this.trackBar_fgContrast.Value = gZData2_Defaults.fgContrast;
-		this.trackBar_fgColorBalance.Value = gZData2_Defaults.fgColorBalance;
-		this.trackBar_bgBrightness.Value = gZData2_Defaults.bgBrightness;
-		this.trackBar_bgContrast.Value = gZData2_Defaults.bgContrast;
-		this.trackBar_bgColorBalance.Value = gZData2_Defaults.bgColorBalance;
-		this.checkBox_useBlueLogic.Checked = gZData2_Defaults.bUseBlueLogic;
-		this.checkBox_showSelectedAreas.Checked = gZData2_Defaults.bShowSelectedAreas;
-		this.checkBox_advancedBlending.Checked = gZData2_Defaults.bAdvancedBlending;
-		this.checkBox_orgImage.Checked = gZData2_Defaults.bOrgImage;
-		this.trackBar_GarbageTop.Value = (int)gZData2_Defaults.garbageMatteTop;
-		this.trackBar_GarbageBottom.Value = (int)gZData2_Defaults.garbageMatteBottom;
-		this.trackBar_GarbageLeft.Value = (int)gZData2_Defaults.garbageMatteLeft;
-		this.trackBar_GarbageRight.Value = (int)gZData2_Defaults.garbageMatteRight;
-		this.trackBar_zoom_fg.Value = gZData2_Defaults.fgZoom;
-		this.trackBar_slide_lr_fg.Value = gZData2_Defaults.fgSlideLR;
-		this.trackBar_slide_ud_fg.Value = gZData2_Defaults.fgSlideUD;
-		this.trackBar_zoom_bg.Value = gZData2_Defaults.bgZoom;
-		this.trackBar_slide_lr_bg.Value = gZData2_Defaults.bgSlideLR;
-		this.trackBar_slide_ud_bg.Value = gZData2_Defaults.bgSlideUD;
+		this.setCodecComboBox(defaults.codec);
+		this.setCodecQualityComboBox(defaults.codecQuality);
+		this.trackBar_sliderAdjustBaseGreen.Value = defaults.adjustBaseGreen;
+		this.trackBar_sliderRemoveGreenAreas.Value = defaults.removeGreenAreas;
+		this.trackBar_sliderRestoredDarkAreas.Value = defaults.restoredDarkAreas;
+		this.trackBar_sliderExpandFringeAreas.Value = defaults.expandFringeAreas;
+		this.trackBar_sliderTransparencyAdjustment.Value = defaults.transparencyAdjustment;
+		this.trackBar_sliderSolidColor.Value = defaults.soildColor;
+		this.trackBar_fgBrightness.Value = defaults.fgBrightness;
+		this.trackBar_fgContrast.Value = defaults.fgContrast;
+		this.trackBar_fgColorBalance.Value = defaults.fgColorBalance;
+		this.trackBar_bgBrightness.Value = defaults.bgBrightness;
+		this.trackBar_bgContrast.Value = defaults.bgContrast;
+		this.trackBar_bgColorBalance.Value = defaults.bgColorBalance;
+		this.checkBox_useBlueLogic.Checked = defaults.bUseBlueLogic;
+		this.checkBox_showSelectedAreas.Checked = defaults.bShowSelectedAreas;
+		this.checkBox_advancedBlending.Checked = defaults.bAdvancedBlending;
+		this.checkBox_orgImage.Checked = defaults.bOrgImage;
+		this.trackBar_GarbageTop.Value = (int)defaults.garbageMatteTop;
+		this.trackBar_GarbageBottom.Value = (int)defaults.garbageMatteBottom;
+		this.trackBar_GarbageLeft.Value = (int)defaults.garbageMatteLeft;
+		this.trackBar_GarbageRight.Value = (int)defaults.garbageMatteRight;
+		this.trackBar_zoom_fg.Value = defaults.fgZoom;
+		this.trackBar_slide_lr_fg.Value = defaults.fgSlideLR;
+		this.trackBar_slide_ud_fg.Value = defaults.fgSlideUD;
+		this.trackBar_zoom_bg.Value = defaults.bgZoom;
+		this.trackBar_slide_lr_bg.Value = defaults.bgSlideLR;
+		this.trackBar_slide_ud_bg.Value = defaults.bgSlideUD;
 		// Needed because the Value assignments above raise no Scroll, so no label has been updated
 		// yet.
 		this.setDynamicControlsText();
@@ -1508,8 +1508,8 @@ namespace GZ_UI
 		this.trackBar_bgContrast.Value = this.m_bgContrast_INIT;
 		this.trackBar_bgColorBalance.Value = this.m_bgColorBalance_INIT;
 		this.checkBox_useBlueLogic.Checked = this.m_useBlueLogic_INIT;
-		this.checkBox_showSelectedAreas.Checked = this.m_showSpill_INIT;
-		this.checkBox_advancedBlending.Checked = this.m_integrateEdges_INIT;
+		this.checkBox_showSelectedAreas.Checked = this.m_showSelectedAreas_INIT;
+		this.checkBox_advancedBlending.Checked = this.m_advancedBlending_INIT;
 		this.checkBox_orgImage.Checked = this.m_orgImage_INIT;
 		this.trackBar_GarbageTop.Value = (int)this.m_garbageTop_INIT;
 		this.trackBar_GarbageBottom.Value = (int)this.m_garbageBottom_INIT;
@@ -1523,7 +1523,7 @@ namespace GZ_UI
 		this.trackBar_slide_ud_bg.Value = this.m_bgSlideUD_INIT;
 		// Must come before Close so listeners can still read the controls while the form is open.
 		this.notifyChangedEH();
-		base.Close();
+		this.Close();
 	}
 
 	private void button_restart_Click(object sender, EventArgs e)

@@ -59,7 +59,7 @@ public class SettingsTests
             Assert.True(Find<CheckBox>(settings, "checkBox_useBlueLogic").Checked);
             Assert.False(Find<CheckBox>(settings, "checkBox_advancedBlending").Checked);
             Assert.Equal("Adjust base green 42:", Find<Label>(settings, "label_adjustBaseGreen").Text);
-            Assert.Equal("Compute base green every 20 frames.", Find<Label>(settings, "label_computerBaseGreen").Text);
+            Assert.Equal("Compute base green every 20 frames.", Find<Label>(settings, "label_computeBaseGreen").Text);
             Assert.Equal("right 8:", Find<Label>(settings, "label_garbageRight").Text);
             Assert.Equal(record, settings.MongoValues);
         }
