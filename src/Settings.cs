@@ -1085,22 +1085,22 @@ namespace GZ_UI
 	{
 		switch (codecValue)
 		{
-		case 1635148593u:
+		case (uint)QT.Codec.kH264CodecType:
 			this.comboBox_codec.SelectedIndex = 0;
 			break;
-		case 1685480224u:
+		case (uint)QT.Codec.kDVCNTSCCodecType:
 			this.comboBox_codec.SelectedIndex = 1;
 			break;
-		case 1835692129u:
+		case (uint)QT.Codec.kMotionJPEGACodecType:
 			this.comboBox_codec.SelectedIndex = 2;
 			break;
-		case 1835692130u:
+		case (uint)QT.Codec.kMotionJPEGBCodecType:
 			this.comboBox_codec.SelectedIndex = 3;
 			break;
-		case 1886283552u:
+		case (uint)QT.Codec.kPNGCodecType:
 			this.comboBox_codec.SelectedIndex = 4;
 			break;
-		case 1918990112u:
+		case (uint)QT.Codec.kRawCodecType:
 			this.comboBox_codec.SelectedIndex = 5;
 			break;
 		}
@@ -1112,40 +1112,26 @@ namespace GZ_UI
 	/// </summary>
 	public void setCodecQualityComboBox(uint codecQualityValue)
 	{
-		uint num = codecQualityValue;
-		if (num <= 256u)
+		switch (codecQualityValue)
 		{
-			switch (num)
-			{
-			case 0u:
-				this.comboBox_codecQuality.SelectedIndex = 5;
-				return;
-			case 256u:
-				this.comboBox_codecQuality.SelectedIndex = 4;
-				return;
-			default:
-				return;
-			}
-		}
-		else
-		{
-			switch (num)
-			{
-			case 512u:
-				this.comboBox_codecQuality.SelectedIndex = 3;
-				return;
-			case 768u:
-				this.comboBox_codecQuality.SelectedIndex = 2;
-				return;
-			case 1023u:
-				this.comboBox_codecQuality.SelectedIndex = 1;
-				return;
-			case 1024u:
-				this.comboBox_codecQuality.SelectedIndex = 0;
-				return;
-			default:
-				return;
-			}
+		case (uint)QT.CodecQuality.codecMinQuality:
+			this.comboBox_codecQuality.SelectedIndex = 5;
+			break;
+		case (uint)QT.CodecQuality.codecLowQuality:
+			this.comboBox_codecQuality.SelectedIndex = 4;
+			break;
+		case (uint)QT.CodecQuality.codecNormalQuality:
+			this.comboBox_codecQuality.SelectedIndex = 3;
+			break;
+		case (uint)QT.CodecQuality.codecHighQuality:
+			this.comboBox_codecQuality.SelectedIndex = 2;
+			break;
+		case (uint)QT.CodecQuality.codecMaxQuality:
+			this.comboBox_codecQuality.SelectedIndex = 1;
+			break;
+		case (uint)QT.CodecQuality.codecLosslessQuality:
+			this.comboBox_codecQuality.SelectedIndex = 0;
+			break;
 		}
 	}
 
@@ -1206,47 +1192,45 @@ namespace GZ_UI
 	private void setDynamicControls(GZData2 mongoShared)
 	{
 		this.trackBar_computeBaseGreen.Value = mongoShared.computeBaseGreen;
-		uint num = mongoShared.codec;
-		switch (num)
+		switch (mongoShared.codec)
 		{
-		case 1635148593u:
+		case (uint)QT.Codec.kH264CodecType:
 			this.comboBox_codec.SelectedIndex = 0;
 			break;
-		case 1685480224u:
+		case (uint)QT.Codec.kDVCNTSCCodecType:
 			this.comboBox_codec.SelectedIndex = 1;
 			break;
-		case 1835692129u:
+		case (uint)QT.Codec.kMotionJPEGACodecType:
 			this.comboBox_codec.SelectedIndex = 2;
 			break;
-		case 1835692130u:
+		case (uint)QT.Codec.kMotionJPEGBCodecType:
 			this.comboBox_codec.SelectedIndex = 3;
 			break;
-		case 1886283552u:
+		case (uint)QT.Codec.kPNGCodecType:
 			this.comboBox_codec.SelectedIndex = 4;
 			break;
-		case 1918990112u:
+		case (uint)QT.Codec.kRawCodecType:
 			this.comboBox_codec.SelectedIndex = 5;
 			break;
 		}
-		num = mongoShared.codecQuality;
-		switch (num)
+		switch (mongoShared.codecQuality)
 		{
-		case 1024u:
+		case (uint)QT.CodecQuality.codecLosslessQuality:
 			this.comboBox_codecQuality.SelectedIndex = 0;
 			break;
-		case 1023u:
+		case (uint)QT.CodecQuality.codecMaxQuality:
 			this.comboBox_codecQuality.SelectedIndex = 1;
 			break;
-		case 768u:
+		case (uint)QT.CodecQuality.codecHighQuality:
 			this.comboBox_codecQuality.SelectedIndex = 2;
 			break;
-		case 512u:
+		case (uint)QT.CodecQuality.codecNormalQuality:
 			this.comboBox_codecQuality.SelectedIndex = 3;
 			break;
-		case 256u:
+		case (uint)QT.CodecQuality.codecLowQuality:
 			this.comboBox_codecQuality.SelectedIndex = 4;
 			break;
-		case 0u:
+		case (uint)QT.CodecQuality.codecMinQuality:
 			this.comboBox_codecQuality.SelectedIndex = 5;
 			break;
 		}
@@ -1540,54 +1524,52 @@ namespace GZ_UI
 		{
 			GZData2 result = default(GZData2);
 			result.computeBaseGreen = this.trackBar_computeBaseGreen.Value;
-			int selectedIndex = this.comboBox_codec.SelectedIndex;
 			// A selection of -1, from an opening code no table knows, reports that opening code.
-			switch (selectedIndex)
+			switch (this.comboBox_codec.SelectedIndex)
 			{
 			case 0:
-				result.codec = 1635148593u;
+				result.codec = (uint)QT.Codec.kH264CodecType;
 				break;
 			case 1:
-				result.codec = 1685480224u;
+				result.codec = (uint)QT.Codec.kDVCNTSCCodecType;
 				break;
 			case 2:
-				result.codec = 1835692129u;
+				result.codec = (uint)QT.Codec.kMotionJPEGACodecType;
 				break;
 			case 3:
-				result.codec = 1835692130u;
+				result.codec = (uint)QT.Codec.kMotionJPEGBCodecType;
 				break;
 			case 4:
-				result.codec = 1886283552u;
+				result.codec = (uint)QT.Codec.kPNGCodecType;
 				break;
 			case 5:
-				result.codec = 1918990112u;
+				result.codec = (uint)QT.Codec.kRawCodecType;
 				break;
 			default:
 				result.codec = this.m_codec_INIT;
 				break;
 			}
-			selectedIndex = this.comboBox_codecQuality.SelectedIndex;
 			// Inverse of setCodecQualityComboBox. Index 0 and index 1 differ only by 1024 versus
 			// 1023.
-			switch (selectedIndex)
+			switch (this.comboBox_codecQuality.SelectedIndex)
 			{
 			case 0:
-				result.codecQuality = 1024u;
+				result.codecQuality = (uint)QT.CodecQuality.codecLosslessQuality;
 				break;
 			case 1:
-				result.codecQuality = 1023u;
+				result.codecQuality = (uint)QT.CodecQuality.codecMaxQuality;
 				break;
 			case 2:
-				result.codecQuality = 768u;
+				result.codecQuality = (uint)QT.CodecQuality.codecHighQuality;
 				break;
 			case 3:
-				result.codecQuality = 512u;
+				result.codecQuality = (uint)QT.CodecQuality.codecNormalQuality;
 				break;
 			case 4:
-				result.codecQuality = 256u;
+				result.codecQuality = (uint)QT.CodecQuality.codecLowQuality;
 				break;
 			case 5:
-				result.codecQuality = 0u;
+				result.codecQuality = (uint)QT.CodecQuality.codecMinQuality;
 				break;
 			default:
 				result.codecQuality = this.m_codecQuality_INIT;
